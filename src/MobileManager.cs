@@ -24,7 +24,7 @@ public class MobileManager : CustomUnitySingletonPersistent<MobileManager>
 
     void Start()
     {
-        
+        Phone.InitPush(pushNotificationAppID, projectNumberGooglePlay, HandleNotification);
     }
 
     static void HandleNotification(string message, Dictionary<string, object> additionalData, bool isActive)
@@ -71,13 +71,16 @@ public class MobileManager : CustomUnitySingletonPersistent<MobileManager>
 
     public void nativeMessage(string title, string message, Action onClose = null, string ok = "Ok")
     {
+        Phone.ShowPopUp(title, message, button => onClose?.Invoke(), ok);
     }
 
     public void nativeDialog(string title, string message, Action onClose = null,
         Action onClickNo = null, Action onClickYes = null, string textNo = "No", string textYes = "Yes")
     {
-        
-
+        Phone.ShowPopUp(title, message, button => {
+            onClose?.Invoke();
+            (button == textYes ? onClickYes : onClickNo)?.Invoke();
+        }, textNo, textYes);
     }
 
     void showRatePopUp(string title, string message, string url, Action onComplete = null, Action onRated = null, Action onRemind = null, Action onDeclined = null)
